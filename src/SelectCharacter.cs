@@ -120,53 +120,53 @@ public class SelectCharacter : MonoBehaviour {
 		
 		//buttons for all characters:
 		if (GUI.Button(anri, "", GUIStyle.none)){
-			characterNavn = "Anri";
+			characterNavn = "AnriA";
 			// The frame follows the last clicked icon. Before any click, frameRect is a zero-sized
 			// rectangle.
 			frameRect = anri;
 		}
 		if (GUI.Button(azura, "", GUIStyle.none)){
-			characterNavn = "Azura";
+			characterNavn = "AikoA";
 			frameRect = azura;
 		}
 		if (GUI.Button(balbaroy, "", GUIStyle.none)){
-			characterNavn = "Balbaroy";
+			characterNavn = "MaiA";
 			frameRect = balbaroy;
 		}
 		if (GUI.Button(brugg, "", GUIStyle.none)){
-			characterNavn = "Brugg";
+			characterNavn = "MisaA";
 			frameRect = brugg;
 		}
 		if (GUI.Button(ember, "", GUIStyle.none)){
-			characterNavn = "Ember";
+			characterNavn = "NernieA";
 			frameRect = ember;
 		}
 		if (GUI.Button(gerhalt, "", GUIStyle.none)){
-			characterNavn = "Gerhalt";
+			characterNavn = "SatsukiA";
 			frameRect = gerhalt;
 		}
 		if (GUI.Button(karna, "", GUIStyle.none)){
-			characterNavn = "Karna";
+			characterNavn = "YuriA";
 			frameRect = karna;
 		}
 		if (GUI.Button(kazin, "", GUIStyle.none)){
-			characterNavn = "Kazin";
+			characterNavn = "CeliaA";
 			frameRect = kazin;
 		}
 		if (GUI.Button(lunata, "", GUIStyle.none)){
-			characterNavn = "Lunata";
+			characterNavn = "CirdinA";
 			frameRect = lunata;
 		} 
 		if (GUI.Button(sheela, "", GUIStyle.none)){
-			characterNavn = "Sheela";
+			characterNavn = "ErikaA";
 			frameRect = sheela;
 		} 
 		if (GUI.Button(tao, "", GUIStyle.none)){
-			characterNavn = "Tao";
+			characterNavn = "TaoA";
 			frameRect = tao;
 		} 
 		if (GUI.Button(tyrin, "", GUIStyle.none)){
-			characterNavn = "Tyrin";
+			characterNavn = "KrisA";
 			frameRect = tyrin;
 		}
 		
