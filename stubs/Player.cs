@@ -28,6 +28,7 @@ public static class Player {
 
 	//each scene's objects, in the editor's order; a scene not named here loads empty:
 	private static Dictionary<string, Type[]> scenes = new Dictionary<string, Type[]> {
+		{"MainMenu", new[] {typeof(MainMenu)}},
 		{"SelectCharacter", new[] {typeof(SelectCharacter)}},
 		{"Game", new[] {typeof(GameSettings), typeof(GameBackground), typeof(AssetLoader), typeof(CollisionDetector),
 			typeof(GameExecution), typeof(MachineInput), typeof(SelectDifficulty), typeof(VSscreen), typeof(Countdown),
@@ -47,7 +48,7 @@ public static class Player {
 	public static string nextScene;
 
 	public static void Main(){
-		load("SelectCharacter");
+		load("MainMenu");
 		frame();
 		string line;
 		while((line = Console.ReadLine()) != null && line.Trim() != "quit"){

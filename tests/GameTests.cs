@@ -53,6 +53,17 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void mainMenuShowsTheTotalsAndStartsASingleMatch(){
+		PlayerPrefs.SetInt("totalMatches", 7);
+		PlayerPrefs.SetInt("totalWins", 4);
+		start("MainMenu");
+		Assert.True(drawn("label", "Matches: 7  Wins: 4"));
+		press("Single match");
+		Assert.Equal("SelectCharacter", Player.scene);
+		Assert.Equal(GameMode.SINGLE_MATCH, GameSettings.gameMode);
+	}
+
+	[Fact]
 	public void anIconAndSelectStoreTheCharacterAndLoadGameAfterTheFade(){
 		start("SelectCharacter");
 		Player.command("click 900 400");
