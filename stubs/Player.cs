@@ -33,6 +33,7 @@ public static class Player {
 		{"Game", new[] {typeof(GameSettings), typeof(GameBackground), typeof(AssetLoader), typeof(CollisionDetector),
 			typeof(GameExecution), typeof(MachineInput), typeof(SelectDifficulty), typeof(VSscreen), typeof(Countdown),
 			typeof(ShowRoundResult), typeof(GameFlow)}},
+		{"Tournament", new[] {typeof(GameSettings), typeof(SelectDifficulty), typeof(Tournament)}},
 	};
 
 	public static string scene;

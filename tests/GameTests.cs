@@ -11,6 +11,9 @@ public class GameTests {
 		PlayerPrefs.path = Path.GetTempFileName();
 		GameSettings.gameMode = GameMode.SINGLE_MATCH;
 		GameSettings.selectedCharacter = null;
+		Tournament.player = null;
+		Tournament.opponent = null;
+		Tournament.tournamentDifficulty = GameDifficulty.NOT_SELETED;
 	}
 
 	static void start(string scene){
@@ -129,6 +132,35 @@ public class GameTests {
 		Assert.Equal("MainMenu", Player.scene);
 		Assert.Equal(1, PlayerPrefs.GetInt("totalMatches", 0));
 		Assert.Equal(wins, PlayerPrefs.GetInt("totalWins", 0));
+	}
+
+	[Fact]
+	public void aTournamentMatchAddsItsRoundsToBothRecordsAndDrawsANewOpponent(){
+		start("MainMenu");
+		press("Tournament");
+		selectIcon(10);
+		Assert.Equal("Tournament", Player.scene);
+		press("Medium");
+		Player.frame();
+		Assert.Equal(GameDifficulty.MEDIUM, Tournament.tournamentDifficulty);
+		string opponent = Tournament.opponent.navn;
+		Assert.True(drawn("label", "Next opponent: " + opponent));
+		press("Fight");
+		Player.frame();
+		Assert.False(drawn("button", "Medium"));
+		Assert.True(drawn("label", "TaoA VS " + opponent));
+		playMatch(true);
+		Assert.Equal("Tournament", Player.scene);
+		Player.frame();
+		TournamentPlayer player = Tournament.player;
+		Assert.Equal(2, player.recentWins);
+		Assert.Equal(new[] {2, player.recentLosses}, new[] {player.wins, player.losses});
+		Assert.True(drawn("label", "Last match: TaoA 2 - " + player.recentLosses + " " + opponent));
+		Assert.Equal(0, PlayerPrefs.GetInt("totalMatches", 0));
+		for(int i = 0; i < 100; i++){
+			start("Tournament");
+			Assert.NotEqual("TaoA", Tournament.opponent.navn);
+		}
 	}
 
 	//----- the rules the fight rests on:
