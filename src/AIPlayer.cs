@@ -50,9 +50,7 @@ public class AIPlayer : Fighter {
 		base.Update();
 		if(acting){
 			sinceAttack += Time.deltaTime;
-			if(sinceAttack >= pace && mI.mState == character.standingIdle && 
-				enemyMI.mState != enemy.knockdownStanding && enemyCa.health > 0){
-				mI.attack();
+			if(sinceAttack >= pace && enemyMI.mState != enemy.knockdownStanding && enemyCa.health > 0 && mI.attack()){
 				sinceAttack = 0;
 			}
 		}

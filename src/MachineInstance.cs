@@ -22,12 +22,14 @@ public class MachineInstance {
 		}
 	}
 	
-	//an attack only starts from standingIdle:
-	public void attack(){
-		if(mState == character.standingIdle){
-			goToState(character.attack);
-			attackStarted = true;
+	//an attack only starts from standingIdle; true when it started:
+	public bool attack(){
+		if(mState != character.standingIdle){
+			return false;
 		}
+		goToState(character.attack);
+		attackStarted = true;
+		return true;
 	}
 	
 	//run every frame by the fighter; an attack ends back in standingIdle:
