@@ -398,7 +398,7 @@ public class GameFlow : MonoBehaviour {
 			valgt = characters[r];
 			
 			//Make sure we don't select the same character as the player:
-			if(valgt != null && string.Compare(valgt.name, gameSettings.playerA.name) == 0){
+			if(valgt != null && valgt == loadSelectedCharacter(GameSettings.selectedCharacter)){
 				valgt = null;
 				//and set the character that's already selected to null so it won't later on be selected as another optional play!
 				characters[r] = null;
