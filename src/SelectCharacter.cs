@@ -91,9 +91,11 @@ public class SelectCharacter : MonoBehaviour {
 			GUI.contentColor = fadeColor;
 			GUI.backgroundColor = fadeColor;
 			GUI.color = fadeColor;
-			// Alpha falls at 0.5 per second, so it reaches 0 after about 2 seconds and the scene
-			// then changes.
-			fadeColor.a -= 0.5f*Time.deltaTime;
+			// Alpha falls at 0.5 per second, once a frame on the repaint pass, so it reaches 0 after
+			// about 2 seconds and the scene then changes.
+			if(Event.current.type == EventType.Repaint){
+				fadeColor.a -= 0.5f*Time.deltaTime;
+			}
 			
 			//load the game menu.
 			if(fadeColor.a <= 0){

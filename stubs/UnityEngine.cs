@@ -115,6 +115,14 @@ namespace UnityEngine {
 		}
 	}
 
+	public enum EventType {Repaint}
+
+	//the GUI event that OnGUI runs for; the player runs OnGUI once a frame, to draw it:
+	public class Event {
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class Screen {
 		public static int width = 1024;
 		public static int height = 768;
