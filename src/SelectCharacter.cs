@@ -55,10 +55,10 @@ public class SelectCharacter : MonoBehaviour {
 		
 		//Det neste er for å lage custom selection for bildet som displayer de forskjellige characterene:
 		float xIncrement = Screen.width*8f*0.0009765625f;
-		// xIncrement is 8/1024 of the width and is used as the left margin. yIncrement is one
+		// xIncrement is 8/1024 of the width and is used as the left margin. iconWidth is one
 		// icon's width: the width left after both margins, divided by 12. For example, at a width
-		// of 1024, xIncrement is 8 and yIncrement is (1024 - 16) / 12 = 84.
-		float yIncrement = (Screen.width - 2*xIncrement)/12;
+		// of 1024, xIncrement is 8 and iconWidth is (1024 - 16) / 12 = 84.
+		float iconWidth = (Screen.width - 2*xIncrement)/12;
 		
 		//for å finne y-posisjon på første (og alle andre) ikoner
 		float FirstYposition = Screen.height/2 - Screen.width/8;
@@ -67,20 +67,20 @@ public class SelectCharacter : MonoBehaviour {
 		float size = Screen.width/4;
 		
 		//kalkulere koordinatene til alle 12 ikonene:
-		anri = new Rect(xIncrement, FirstYposition, yIncrement, size);
+		anri = new Rect(xIncrement, FirstYposition, iconWidth, size);
 		// Each icon is offset by one more icon width, so the twelve icons fill the strip exactly
 		// from margin to margin.
-		azura = new Rect(xIncrement + yIncrement, FirstYposition, yIncrement, size);
-		balbaroy = new Rect(xIncrement + yIncrement*2, FirstYposition, yIncrement, size);
-		brugg = new Rect(xIncrement + yIncrement*3, FirstYposition, yIncrement, size);
-		ember = new Rect(xIncrement + yIncrement*4, FirstYposition, yIncrement, size);
-		gerhalt = new Rect(xIncrement + yIncrement*5, FirstYposition, yIncrement, size);
-		karna = new Rect(xIncrement + yIncrement*6, FirstYposition, yIncrement, size);
-		kazin = new Rect(xIncrement + yIncrement*7, FirstYposition, yIncrement, size);
-		lunata = new Rect(xIncrement + yIncrement*8, FirstYposition, yIncrement, size);
-		sheela = new Rect(xIncrement + yIncrement*9, FirstYposition, yIncrement, size);
-		tao = new Rect(xIncrement + yIncrement*10, FirstYposition, yIncrement, size);
-		tyrin = new Rect(xIncrement + yIncrement*11, FirstYposition, yIncrement, size);
+		azura = new Rect(xIncrement + iconWidth, FirstYposition, iconWidth, size);
+		balbaroy = new Rect(xIncrement + iconWidth*2, FirstYposition, iconWidth, size);
+		brugg = new Rect(xIncrement + iconWidth*3, FirstYposition, iconWidth, size);
+		ember = new Rect(xIncrement + iconWidth*4, FirstYposition, iconWidth, size);
+		gerhalt = new Rect(xIncrement + iconWidth*5, FirstYposition, iconWidth, size);
+		karna = new Rect(xIncrement + iconWidth*6, FirstYposition, iconWidth, size);
+		kazin = new Rect(xIncrement + iconWidth*7, FirstYposition, iconWidth, size);
+		lunata = new Rect(xIncrement + iconWidth*8, FirstYposition, iconWidth, size);
+		sheela = new Rect(xIncrement + iconWidth*9, FirstYposition, iconWidth, size);
+		tao = new Rect(xIncrement + iconWidth*10, FirstYposition, iconWidth, size);
+		tyrin = new Rect(xIncrement + iconWidth*11, FirstYposition, iconWidth, size);
 		
 		
 	}
