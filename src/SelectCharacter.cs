@@ -3,13 +3,12 @@ using UnityEngine;
 //------ This script loads the character that has been selected in the characterSelection screen
 //------ and displays it as an image in the next menu.
 
+/// <summary>
+/// Lays out twelve clickable icons over one strip texture, then fades the GUI out and loads the
+/// next scene once a character is confirmed.
+/// </summary>
 public class SelectCharacter : MonoBehaviour {
 
-	
-	/// <summary>
-	/// Lays out twelve clickable icons over one strip texture, then fades the GUI out and loads the
-	/// next scene once a character is confirmed.
-	/// </summary>
 	public Texture2D characterSelection;
 	public Texture2D frame;
 	private Rect frameRect;
